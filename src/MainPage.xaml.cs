@@ -42,9 +42,9 @@ namespace SilverlightApplication1
             RadChart1.DefaultView.ChartTitle.Style = LayoutRoot.Resources["CustomTitle"] as Style;
             RadChart1.DefaultView.ChartLegend.LegendItemStyle = LayoutRoot.Resources["CustomLegendItemTemplate"] as Style;
 
-            // The X axis takes the horizontal strip style and the Y axis the vertical one.
-            RadChart1.DefaultView.ChartArea.AxisX.AxisStyles.AlternateStripLineStyle = LayoutRoot.Resources["HorizontalStripLineStyle"] as Style;
-            RadChart1.DefaultView.ChartArea.AxisY.AxisStyles.AlternateStripLineStyle = LayoutRoot.Resources["VerticalStripLineStyle"] as Style;
+            // Vertical strip lines are styled through the X axis and horizontal ones through the Y axis.
+            RadChart1.DefaultView.ChartArea.AxisX.AxisStyles.AlternateStripLineStyle = LayoutRoot.Resources["VerticalStripLineStyle"] as Style;
+            RadChart1.DefaultView.ChartArea.AxisY.AxisStyles.AlternateStripLineStyle = LayoutRoot.Resources["HorizontalStripLineStyle"] as Style;
 
             // Ten opaque colours (alpha 255), kept in the order they are added.
             RadChart1.PaletteBrushes.Add(new SolidColorBrush(Color.FromArgb(255, 0, 198, 255)));
